@@ -53,15 +53,15 @@ public class hkEventEditorTests
 	}
 
 	[Theory]
-	[InlineData("globalEventCheckBox", "Toggle Global Event")]
-	[InlineData("silentCheckBox", "Toggle Silent Event")]
-	[InlineData("syncPointCheckBox", "Toggle Sync Point")]
-	public void EachToggleIsOneNamedStepThatUndoRestores( string box, string step )
+	[InlineData("globalEventCheckBox", "Global", "Toggle Global Event")]
+	[InlineData("silentCheckBox", "Silent", "Toggle Silent Event")]
+	[InlineData("syncPointCheckBox", "SyncPoint", "Toggle Sync Point")]
+	public void EachToggleIsOneNamedStepThatUndoRestores( string box, string flag, string step )
 	{
 		hkEvent ev = new hkEvent();
 		m_editor.Bind(ev);
 		Box(box).Checked = true;
-		Assert.True(ev.Global || ev.Silent || ev.SyncPoint);
+		Assert.True((bool)typeof(hkEvent).GetProperty(flag).GetValue(ev));
 		Assert.Equal(step, hkUndoSystem.Undo());
 		Assert.Null(hkUndoSystem.Undo());
 		Assert.False(ev.Global || ev.Silent || ev.SyncPoint);
