@@ -29,8 +29,7 @@ namespace LanroRen
 		{
 			// Takes the first node held by m_nodeRef; the cast to hkEvent yields null when that
 			// node is of another type.
-			hkBaseNode n = ((hkRefMakerList<hkBaseNode>)m_nodeRef).QuickDeref(0) as hkBaseNode;
-			return n as hkEvent;
+			return m_nodeRef.QuickDeref(0) as hkEvent;
 		}
 		protected void Populate()
 		{

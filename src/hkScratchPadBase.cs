@@ -10,7 +10,7 @@ namespace LanroRen
 {
 	public class hkScratchPadBase : UserControl
 	{
-		protected object m_nodeRef;
+		protected hkRefMakerList<hkBaseNode> m_nodeRef;
 		protected bool m_initializing;
 		private Type m_editType;
 		protected hkScratchPadBar m_scratchPadBar;
